@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Teacher_Module.Info.student;
+
+namespace Teacher_Module.JsonServ.student
+{
+    public class TeacherProfile
+    {
+        public int success { get; set; }
+        public List<Info.student.TeacherProfile> info { get; set; }
+        public string msg { get; set; }
+    }
+}

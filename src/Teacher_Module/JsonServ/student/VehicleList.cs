@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Teacher_Module.Info.student;
+
+namespace Teacher_Module.JsonServ.student
+{
+    public class VehicleList
+    {
+        public int success { get; set; }
+        public List<Info.student.VehicleList> info { get; set; }
+
+        public string msg { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Teacher_Module.Info.teacher;
+
+namespace Teacher_Module.JsonServ.teacher
+{
+    class News
+    {
+        public string success { get; set; }
+        public List<Info.teacher.News> info { get; set; }
+        public string msg { get; set; }
+    }
+}
