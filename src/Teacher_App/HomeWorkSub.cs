@@ -74,7 +74,7 @@ namespace Teacher_Module.TeacherModule
                     Toast.MakeText(this, "Server is Unable to respond Correctly", ToastLength.Long).Show();
                     return;
                 }
-                ChangePassword query = JsonConvert.DeserializeObject<ChangePassword>(System.Text.Encoding.UTF8.GetString(e.Result));
+                JsonServ.teacher.ChangePassword query = JsonConvert.DeserializeObject<JsonServ.teacher.ChangePassword>(System.Text.Encoding.UTF8.GetString(e.Result));
                 if (query.success == "true")
                 {
                     Toast.MakeText(this, query.msg, ToastLength.Short).Show();

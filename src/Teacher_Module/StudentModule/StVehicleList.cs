@@ -87,7 +87,7 @@ namespace Teacher_Module.StudentModule
                     else
                     {
                         var result = Encoding.UTF8.GetString(e.Result);
-                        var localRes = JsonConvert.DeserializeObject<VehicleCurrentLoc>(result);
+                        var localRes = JsonConvert.DeserializeObject<JsonServ.student.VehicleCurrentLoc>(result);
                         if (localRes.success == 1)
                         {
                             var intent = new Intent(this, typeof(BusTracking));

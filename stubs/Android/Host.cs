@@ -1,0 +1,107 @@
+// Stand-in for the Android host (not an Android API): starts the app's MainLauncher activity, keeps the
+// activity stack, runs the main thread's looper, and records the toasts and the open dialog.
+// The console device and the tests drive the app through it.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Android.Content;
+
+namespace Android
+{
+    public static class Host
+    {
+        static readonly List<Activity> stack = new List<Activity>();
+        internal static MainLooper Looper;
+        static Assembly app;
+
+        public static string DataDir = Path.Combine(AppContext.BaseDirectory, "data");
+        public static readonly List<string> Toasts = new List<string>();
+        public static Dialog Dialog { get; internal set; }
+        public static Activity Top => stack.LastOrDefault();
+
+        // A cold start of the app on the calling thread, which becomes its main thread.
+        public static void Start(Assembly application)
+        {
+            app = application;
+            stack.Clear();
+            Dialog = null;
+            Looper = new MainLooper();
+            SynchronizationContext.SetSynchronizationContext(Looper);
+            var launcher = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            Launch(new Intent(Application.Context, launcher));
+            Pump();
+        }
+
+        // Runs the main thread until nothing is queued or outstanding, and for at least the given time.
+        public static void Pump(double seconds = 0) => Looper.Run(DateTime.UtcNow.AddSeconds(seconds));
+
+        public static int IdOf(string name) => (int?)Resource("Id").GetField(name)?.GetValue(null) ?? 0;
+
+        public static string NameOf(string kind, int value) =>
+            Resource(kind).GetFields().FirstOrDefault(f => (int)f.GetValue(null) == value)?.Name;
+
+        static Type Resource(string kind) => app.GetTypes().Single(t => t.Name == kind && t.DeclaringType?.Name == "Resource");
+
+        internal static void Toast(string text)
+        {
+            lock (Toasts) Toasts.Add(text);
+        }
+
+        internal static void Launch(Intent intent)
+        {
+            var running = stack.FirstOrDefault(a => a.GetType() == intent.Component);
+            if (running != null && intent.Flags.HasFlag(ActivityFlags.ReorderToFront))
+            {
+                stack.Remove(running);
+                stack.Add(running);
+                return;
+            }
+            var activity = (Activity)Activator.CreateInstance(intent.Component);
+            activity.Intent = intent;
+            stack.Add(activity);
+            activity.OnCreate(null);
+        }
+
+        internal static void Finish(Activity activity) => stack.Remove(activity);
+
+        internal static void FinishAll() => stack.Clear();
+    }
+
+    // The main thread's looper: RunOnUiThread posts to it and WebClient completions reach it as the
+    // thread's SynchronizationContext, which also counts their outstanding operations.
+    sealed class MainLooper : SynchronizationContext
+    {
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly int threadId = Environment.CurrentManagedThreadId;
+        int outstanding;
+
+        internal bool OnMainThread => Environment.CurrentManagedThreadId == threadId;
+
+        public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+
+        public override void OperationStarted() => Interlocked.Increment(ref outstanding);
+
+        public override void OperationCompleted() => Interlocked.Decrement(ref outstanding);
+
+        internal void Run(DateTime until)
+        {
+            while (true)
+            {
+                bool waiting = Volatile.Read(ref outstanding) > 0 || DateTime.UtcNow < until;
+                if (queue.TryTake(out var work, waiting ? 50 : 0))
+                {
+                    work();
+                }
+                else if (!waiting)
+                {
+                    return;
+                }
+            }
+        }
+    }
+}
