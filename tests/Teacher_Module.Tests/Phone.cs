@@ -1,28 +1,49 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Android;
 using Android.Views;
 using Android.Widget;
-using Teacher_Module;
+using Microsoft.AspNetCore.Builder;
+using Host = Android.Host;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Teacher_Module.Tests
 {
-    // A phone with a fresh data folder: a cold start of the app on the Android stand-in.
+    // A school server with fresh data on a free loopback port, and a phone with a fresh data folder
+    // on which the app has just been started.
     sealed class Phone : IDisposable
     {
+        public const string Anita = "anita.rao@pelvonia.school", Vikram = "vikram.sen@pelvonia.school", Riya = "riya.sharma@pelvonia.school", Neha = "neha.kapoor@pelvonia.school";
+        static readonly Dictionary<string, string> passwords = new Dictionary<string, string>
+        {
+            [Anita] = "anita123", [Vikram] = "vikram123", [Riya] = "riya123", [Neha] = "neha123"
+        };
+
         readonly string dataDir = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
+        readonly WebApplication server = SchoolServer.Program.Create(new[] { "--urls", "http://127.0.0.1:0" });
 
         public Phone()
         {
+            Task.Run(() => server.StartAsync()).Wait();
+            Environment.SetEnvironmentVariable("SCHOOL_SERVER_URL", server.Urls.First() + "/");
             Host.DataDir = dataDir;
             Restart();
         }
 
         public void Restart() => Host.Start(typeof(Resource).Assembly);
+
+        public Phone Login(string email, string password = null)
+        {
+            Type(Resource.Id.editUsername, email);
+            Type(Resource.Id.editPassword, password ?? passwords[email]);
+            Tap(Resource.Id.btnLogin);
+            return this;
+        }
 
         public T Screen<T>() => Assert.IsType<T>(Host.Top);
 
@@ -30,8 +51,49 @@ namespace Teacher_Module.Tests
 
         public string Text(int id) => View<TextView>(id).Text;
 
+        public void Type(int id, string text) => View<TextView>(id).Text = text;
+
+        public void Tap(int id)
+        {
+            Assert.True(View<View>(id).PerformClick());
+            Host.Pump();
+        }
+
+        public void Item(int listId, int position)
+        {
+            var list = View<ListView>(listId);
+            Assert.True(list.PerformItemClick(list.GetChildAt(position), position, position));
+            Host.Pump();
+        }
+
+        public void Back()
+        {
+            Host.Top.OnBackPressed();
+            Host.Pump();
+        }
+
+        // Each row of the list as its texts joined by " | ".
+        public List<string> Rows(int listId)
+        {
+            var list = View<ListView>(listId);
+            return Enumerable.Range(0, list.ChildCount).Select(i => string.Join(" | ", Texts(list.GetChildAt(i)))).ToList();
+        }
+
+        static IEnumerable<string> Texts(View view) => view is ViewGroup group
+            ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Texts(group.GetChildAt(i)))
+            : view is TextView text ? new[] { text.Text } : new string[0];
+
+        // The toasts shown since the last call.
+        public List<string> Toasts()
+        {
+            var shown = Host.Toasts.ToList();
+            Host.Toasts.Clear();
+            return shown;
+        }
+
         public void Dispose()
         {
+            Task.Run(() => server.StopAsync()).Wait();
             if (Directory.Exists(dataDir))
             {
                 Directory.Delete(dataDir, true);
