@@ -23,7 +23,7 @@ namespace Android.Webkit
             Url = url;
             var client = new WebClient();
             client.DownloadStringCompleted += (sender, e) =>
-                Page = e.Error != null ? "Web page not available: " + e.Error.Message : Regex.Replace(Regex.Replace(e.Result, "<[^>]*>", " "), @"\s+", " ").Trim();
+                Page = e.Error != null ? "Web page not available: " + e.Error.Message : WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(e.Result, "<[^>]*>", " "), @"\s+", " ").Trim());
             client.DownloadStringAsync(new Uri(url));
         }
     }
