@@ -18,10 +18,10 @@ namespace Teacher_Module.Tests
     // on which the app has just been started.
     sealed class Phone : IDisposable
     {
-        public const string Anita = "anita.rao@pelvonia.school", Vikram = "vikram.sen@pelvonia.school", Riya = "riya.sharma@pelvonia.school", Neha = "neha.kapoor@pelvonia.school";
+        public const string Anita = "anita.rao@pelvonia.school", Vikram = "vikram.sen@pelvonia.school", Riya = "riya.sharma@pelvonia.school", Arjun = "arjun.mehta@pelvonia.school";
         static readonly Dictionary<string, string> passwords = new Dictionary<string, string>
         {
-            [Anita] = "anita123", [Vikram] = "vikram123", [Riya] = "riya123", [Neha] = "neha123"
+            [Anita] = "anita123", [Vikram] = "vikram123", [Riya] = "riya123", [Arjun] = "arjun123"
         };
 
         readonly string dataDir = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
@@ -43,6 +43,14 @@ namespace Teacher_Module.Tests
             Type(Resource.Id.editPassword, password ?? passwords[email]);
             Tap(Resource.Id.btnLogin);
             return this;
+        }
+
+        // Logs out with that menu's tile, starts the app again and logs in as another user.
+        public Phone SwitchTo(int logout, string email)
+        {
+            Tap(logout);
+            Restart();
+            return Login(email);
         }
 
         public T Screen<T>() => Assert.IsType<T>(Host.Top);
