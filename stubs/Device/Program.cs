@@ -81,7 +81,7 @@ namespace Device
         }
 
         static View View(string name) =>
-            Host.Top?.FindViewById<View>(Host.IdOf(name)) ?? throw new ArgumentException("No view " + name + " on this screen.");
+            (Host.IdOf(name) is int id && id != 0 ? Host.Top?.FindViewById<View>(id) : null) ?? throw new ArgumentException("No view " + name + " on this screen.");
 
         static IEnumerable<View> Leaves(View view) =>
             view is ViewGroup group && !(view is ListView) && group.ChildCount > 0

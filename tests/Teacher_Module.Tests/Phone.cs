@@ -32,6 +32,7 @@ namespace Teacher_Module.Tests
             Task.Run(() => server.StartAsync()).Wait();
             Environment.SetEnvironmentVariable("SCHOOL_SERVER_URL", server.Urls.First() + "/");
             Host.DataDir = dataDir;
+            Host.Toasts.Clear();
             Restart();
         }
 

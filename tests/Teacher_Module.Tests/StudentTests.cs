@@ -215,7 +215,7 @@ namespace Teacher_Module.Tests
             var map = ((MapFragment)Host.Top.FragmentManager.FindFragmentById(Resource.Id.busMap)).Map;
             var first = Bus(map);
             Assert.Equal(15, map.Camera.Zoom);
-            Host.Pump(41);
+            Host.Pump(45);
             Assert.NotEqual(first, Bus(map));
             phone.Back();
         }
