@@ -95,6 +95,7 @@ namespace Teacher_Module.StudentModule
                         {
                             stExamList.Adapter = adapterOn;
                         }
+                        stExamList.ItemClick -= StExamList_ItemClick;
                     }
                     else
                         Toast.MakeText(this, serverResponse.msg, ToastLength.Short).Show();
@@ -103,9 +104,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException error)
+            catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

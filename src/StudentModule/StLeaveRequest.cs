@@ -123,9 +123,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException error)
+            catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

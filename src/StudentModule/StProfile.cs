@@ -103,8 +103,8 @@ namespace Teacher_Module.StudentModule
             parameters["uid"] = loggedUser.info[0].userid.ToString();
             parameters["email"] = loggedUser.info[0].email;
             parameters["role"] = loggedUser.info[0].role;
-            parameters["name"] = serverResponse.info[0].name;
-            parameters["fatherName"] = serverResponse.info[0].fatherName;
+            parameters["name"] = stName.Text;
+            parameters["fatherName"] = stFatherName.Text;
             parameters["address"] = stAddress.Text;
             parameters["city"] = stCity.Text;
             parameters["pinCode"] = stPinCode.Text;
@@ -152,9 +152,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException error)
+            catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

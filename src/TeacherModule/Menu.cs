@@ -131,9 +131,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -210,9 +211,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -268,9 +270,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -324,9 +327,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -400,9 +404,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

@@ -113,9 +113,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

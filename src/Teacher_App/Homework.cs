@@ -86,9 +86,10 @@ namespace Teacher_Module.TeacherModule
             });
             RunOnUiThread(() => { pd.Hide(); });
              }
-                catch (WebException we)
+                catch (Exception we)
                 {
                     Toast.MakeText(this, we.ToString(), ToastLength.Short).Show();
+                    pd.Hide();
                 }
         }
 

@@ -16,7 +16,7 @@ namespace Teacher_Module.TeacherModule
     [Activity(Label = "Mark Attendance", Theme = "@android:style/Theme.DeviceDefault.Light")]
     public class MarkAttendance : Activity
     {
-        static List<StudentAttenList> attendList = new List<StudentAttenList>();
+        internal static List<StudentAttenList> attendList = new List<StudentAttenList>();
         static List<string> absentes = new List<string>();
 
         ListView studentMarkAttendance;
@@ -102,9 +102,10 @@ namespace Teacher_Module.TeacherModule
             });
             RunOnUiThread(() => { pd.Hide(); });
              }
-                catch (WebException we)
+                catch (Exception we)
                 {
                     Toast.MakeText(this, we.ToString(), ToastLength.Short).Show();
+                    pd.Hide();
                 }
         }
     }

@@ -96,9 +96,10 @@ namespace Teacher_Module
                     pd.Hide();
                 });
             }
-            catch (WebException f)
+            catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

@@ -34,6 +34,10 @@ namespace Android.App
         {
         }
 
+        protected internal virtual void OnDestroy()
+        {
+        }
+
         public virtual void OnBackPressed() => Finish();
 
         public void Finish() => Host.Finish(this);

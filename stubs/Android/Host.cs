@@ -67,9 +67,21 @@ namespace Android
             activity.OnCreate(null);
         }
 
-        internal static void Finish(Activity activity) => stack.Remove(activity);
+        internal static void Finish(Activity activity)
+        {
+            if (stack.Remove(activity))
+            {
+                activity.OnDestroy();
+            }
+        }
 
-        internal static void FinishAll() => stack.Clear();
+        internal static void FinishAll()
+        {
+            while (stack.Count > 0)
+            {
+                Finish(Top);
+            }
+        }
     }
 
     // The main thread's looper: RunOnUiThread posts to it and WebClient completions reach it as the

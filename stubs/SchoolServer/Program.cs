@@ -202,6 +202,8 @@ namespace SchoolServer
             }));
             Student(app, "stEditProfile", (c, s) =>
             {
+                s.Name = c["name"];
+                s.FatherName = c["fatherName"];
                 s.Address = c["address"];
                 s.City = c["city"];
                 s.PinCode = c["pinCode"];

@@ -7,6 +7,7 @@ using Android;
 using Android.Views;
 using Android.Widget;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Host = Android.Host;
 using Xunit;
 
@@ -26,6 +27,7 @@ namespace Teacher_Module.Tests
 
         readonly string dataDir = Path.Combine(Path.GetTempPath(), "phone-" + Guid.NewGuid().ToString("N"));
         readonly WebApplication server = SchoolServer.Program.Create(new[] { "--urls", "http://127.0.0.1:0" });
+        WebApplication other;
 
         public Phone()
         {
@@ -37,6 +39,15 @@ namespace Teacher_Module.Tests
         }
 
         public void Restart() => Host.Start(typeof(Resource).Assembly);
+
+        // Points the app at a server on another free loopback port that answers every request with this body.
+        public void AnswerEveryRequestWith(string body)
+        {
+            other = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
+            other.Run(c => c.Response.WriteAsync(body));
+            Task.Run(() => other.StartAsync()).Wait();
+            Environment.SetEnvironmentVariable("SCHOOL_SERVER_URL", other.Urls.First() + "/");
+        }
 
         public Phone Login(string email, string password = null)
         {
@@ -103,6 +114,10 @@ namespace Teacher_Module.Tests
         public void Dispose()
         {
             Task.Run(() => server.StopAsync()).Wait();
+            if (other != null)
+            {
+                Task.Run(() => other.StopAsync()).Wait();
+            }
             if (Directory.Exists(dataDir))
             {
                 Directory.Delete(dataDir, true);

@@ -34,18 +34,22 @@ namespace Teacher_Module.Tests
         }
 
         [Fact]
-        public void EditProfileSavesTheCityThatTheProfileThenShows()
+        public void EditProfileSavesWhatIsTypedAndTheProfileThenShowsIt()
         {
             using var phone = new Phone().Login(Phone.Riya);
             phone.Tap(Resource.Id.StEditProfile);
             Assert.Equal("Pelvonia", phone.Text(Resource.Id.stCity));
             phone.Type(Resource.Id.stCity, "Lakeside");
+            phone.Type(Resource.Id.stName, "Riya S Sharma");
+            phone.Type(Resource.Id.stFatherName, "Rakesh K Sharma");
             phone.Toasts();
             phone.Tap(Resource.Id.stEProfileSub);
             phone.Screen<StuentMenu>();
             Assert.Equal(new[] { "Profile updated." }, phone.Toasts());
             phone.Tap(Resource.Id.StProfile);
             Assert.Equal("City : Lakeside", phone.Text(Resource.Id.stCity));
+            Assert.Equal("Name : Riya S Sharma", phone.Text(Resource.Id.stName));
+            Assert.Equal("Father Name : Rakesh K Sharma", phone.Text(Resource.Id.stFather));
         }
 
         [Fact]
@@ -58,6 +62,20 @@ namespace Teacher_Module.Tests
             phone.Tap(Resource.Id.stEProfileSub);
             phone.Screen<StProfile>();
             Assert.Equal(new[] { "Enter Pin Code" }, phone.Toasts());
+        }
+
+        [Fact]
+        public void AnAnswerThatIsNotJsonIsToastedAndTheMenuStillOpensItsScreens()
+        {
+            using var phone = new Phone().Login(Phone.Riya);
+            phone.AnswerEveryRequestWith("<html>Down for maintenance</html>");
+            phone.Toasts();
+            phone.Restart();
+            phone.Screen<StuentMenu>();
+            Assert.StartsWith("Newtonsoft.Json.JsonReaderException", Assert.Single(phone.Toasts()));
+            Assert.Null(Host.Dialog);
+            phone.Tap(Resource.Id.StChangePass);
+            phone.Screen<StChangePass>();
         }
 
         [Fact]
@@ -158,27 +176,44 @@ namespace Teacher_Module.Tests
         }
 
         [Fact]
-        public void ResultsShowTheReportCardOfAnExam()
+        public void AMessageWithNoTeacherChosenIsToasted()
+        {
+            using var phone = new Phone().Login(Phone.Riya);
+            phone.Tap(Resource.Id.StLibrary);
+            phone.Toasts();
+            phone.Type(Resource.Id.msgToTeacher, "Which pages should we read?");
+            phone.Tap(Resource.Id.btnMsgSub);
+            phone.Screen<TeacherChat>();
+            Assert.Equal(new[] { "Select a Teacher to Send" }, phone.Toasts());
+        }
+
+        [Fact]
+        public void ResultsShowTheReportCardOfAnExamAndATapOnItChangesNothing()
         {
             using var phone = new Phone().Login(Phone.Riya);
             phone.Tap(Resource.Id.StResults);
             Assert.Equal(new[] { "Unit Test 1", "Half Yearly" }, phone.Rows(Resource.Id.StExamList));
             phone.Item(Resource.Id.StExamList, 1);
-            Assert.Equal(new[]
+            var report = new[]
             {
                 "Subject Name : Mathematics\nMaximum Marks : 100\nMarks Obtained : 88\nComment : Very good",
                 "Subject Name : Science\nMaximum Marks : 100\nMarks Obtained : 76\nComment : Good"
-            }, phone.Rows(Resource.Id.StExamList));
+            };
+            Assert.Equal(report, phone.Rows(Resource.Id.StExamList));
+            TapRow(phone, Resource.Id.StExamList, 0);
+            Assert.Equal(report, phone.Rows(Resource.Id.StExamList));
         }
 
         [Fact]
-        public void TeacherProfileShowsTheChosenTeachersDetails()
+        public void TeacherProfileShowsTheChosenTeachersDetailsAndATapOnThemChangesNothing()
         {
             using var phone = new Phone().Login(Phone.Riya);
             phone.Tap(Resource.Id.StTeacherProfile);
             phone.Item(Resource.Id.stTeacherProfile, 1);
-            Assert.Equal(new[] { "Name : Vikram Sen\nFather Name : Ashok Sen\nEmail : vikram.sen@pelvonia.school\nMobile : 9811000002\nContact : 0522-4002202" },
-                phone.Rows(Resource.Id.stTeacherProfile));
+            var profile = new[] { "Name : Vikram Sen\nFather Name : Ashok Sen\nEmail : vikram.sen@pelvonia.school\nMobile : 9811000002\nContact : 0522-4002202" };
+            Assert.Equal(profile, phone.Rows(Resource.Id.stTeacherProfile));
+            TapRow(phone, Resource.Id.stTeacherProfile, 0);
+            Assert.Equal(profile, phone.Rows(Resource.Id.stTeacherProfile));
         }
 
         [Fact]
@@ -206,19 +241,26 @@ namespace Teacher_Module.Tests
         }
 
         [Fact]
-        public void BusTrackingShowsTheBusAndFollowsItEveryFortySeconds()
+        public void BusTrackingShowsTheBusAndFollowsItEveryFortySecondsUntilTheScreenIsClosed()
         {
             using var phone = new Phone().Login(Phone.Riya);
             phone.Tap(Resource.Id.StTracking);
             Assert.Equal(new[] { "Bus 1 ( UP32 AB 1234 )", "Bus 2 ( UP32 CD 5678 )" }, phone.Rows(Resource.Id.stVehicleList));
             phone.Item(Resource.Id.stVehicleList, 0);
-            var map = ((MapFragment)Host.Top.FragmentManager.FindFragmentById(Resource.Id.busMap)).Map;
+            var closed = Map();
+            var where = Bus(closed);
+            phone.Screen<BusTracking>().Finish();
+            phone.Item(Resource.Id.stVehicleList, 0);
+            var map = Map();
             var first = Bus(map);
             Assert.Equal(15, map.Camera.Zoom);
             Host.Pump(45);
             Assert.NotEqual(first, Bus(map));
+            Assert.Equal(where, Bus(closed));
             phone.Back();
         }
+
+        static GoogleMap Map() => ((MapFragment)Host.Top.FragmentManager.FindFragmentById(Resource.Id.busMap)).Map;
 
         // The one bus marker, where the camera is centred.
         static string Bus(GoogleMap map)
@@ -227,6 +269,14 @@ namespace Teacher_Module.Tests
             Assert.Equal(Resource.Drawable.bus24x24, marker.Icon.ResourceId);
             Assert.Same(map.Camera.Target, marker.Position);
             return marker.Position.ToString();
+        }
+
+        // A tap on a row that the list may no longer answer.
+        static void TapRow(Phone phone, int listId, int position)
+        {
+            var list = phone.View<ListView>(listId);
+            list.PerformItemClick(list.GetChildAt(position), position, position);
+            Host.Pump();
         }
 
         internal static void AskForLeave(Phone phone)

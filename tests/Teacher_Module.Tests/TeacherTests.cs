@@ -93,6 +93,8 @@ namespace Teacher_Module.Tests
             var list = phone.View<ListView>(Resource.Id.studentMarkAttendance);
             Assert.Equal(2, list.ChildCount);
             list.GetChildAt(1).FindViewById<CheckBox>(Resource.Id.cb_StudAttn).Toggle();
+            var redrawn = list.Adapter.GetView(1, list.GetChildAt(1), list);
+            Assert.True(redrawn.FindViewById<CheckBox>(Resource.Id.cb_StudAttn).Checked);
             phone.Tap(Resource.Id.submitRecordAttend);
             phone.Screen<Menu>();
             Assert.Equal(new[] { "Attendance submitted." }, phone.Toasts());

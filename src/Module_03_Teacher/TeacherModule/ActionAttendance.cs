@@ -134,9 +134,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException webex)
+            catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -173,9 +174,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException webex)
+            catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

@@ -136,9 +136,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException webex)
+            catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 

@@ -63,7 +63,7 @@ namespace Teacher_Module.Adapter
             studentAttendance.Tag = mItems.info[position].studentId;
 
             studentAttendance.SetOnCheckedChangeListener(null);
-            studentAttendance.Checked = false;
+            studentAttendance.Checked = MarkAttendance.attendList.Find(c => c.studentId == mItems.info[position].studentId).attendance == "false";
 
             studentAttendance.SetOnCheckedChangeListener(new CheckedChangeListener(mcontext));
 

@@ -111,9 +111,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

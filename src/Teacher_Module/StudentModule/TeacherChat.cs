@@ -18,7 +18,7 @@ namespace Teacher_Module.StudentModule
     {
         private List<string> teacherDetails = new List<string>();
         Button btnMsgSub;
-        static int clickposition;
+        int clickposition = -1;
         EditText msgToTeacher;
         ListView stTeacherChat, stChatReply;
         UserLogin loggedUser;
@@ -79,6 +79,11 @@ namespace Teacher_Module.StudentModule
                 Toast.MakeText(this, "Type a msg to Send", ToastLength.Long).Show();
                 return;
             }
+            if (clickposition < 0)
+            {
+                Toast.MakeText(this, "Select a Teacher to Send", ToastLength.Long).Show();
+                return;
+            }
             NameValueCollection b = new NameValueCollection();
             b["uid"] = loggedUser.info[0].userid.ToString();
             b["email"] = loggedUser.info[0].email;
@@ -130,9 +135,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -173,9 +179,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 

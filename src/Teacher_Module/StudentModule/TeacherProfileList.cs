@@ -90,6 +90,7 @@ namespace Teacher_Module.StudentModule
                             {
                                 stTeacherProfile.Adapter = adapter;
                             }
+                            stTeacherProfile.ItemClick -= StTeacherProfile_ItemClick;
                         }
                         else
                         {
@@ -102,9 +103,10 @@ namespace Teacher_Module.StudentModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
     }

@@ -77,7 +77,7 @@ namespace Teacher_Module.StudentModule
 
             WebClient busLocClient = new WebClient();
             busLocClient.UploadValuesCompleted += new UploadValuesCompletedEventHandler(this.LocationClient_UploadValuesCompleted);
-            busLocClient.UploadValuesAsync(new Uri(busLocUrl), "POST", busLocParameter);
+            RunOnUiThread(() => busLocClient.UploadValuesAsync(new Uri(busLocUrl), "POST", busLocParameter));
 
             Console.WriteLine("Timer called");
         }
@@ -115,7 +115,7 @@ namespace Teacher_Module.StudentModule
 
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
             }
@@ -127,6 +127,12 @@ namespace Teacher_Module.StudentModule
             timer.Stop();
             Console.WriteLine("Timer Stopped");
             base.OnBackPressed();
+        }
+
+        protected override void OnDestroy()
+        {
+            timer.Stop();
+            base.OnDestroy();
         }
 
         void SetUpMap()

@@ -116,9 +116,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 

@@ -110,9 +110,10 @@ namespace Teacher_Module.TeacherModule
                     pd.Hide();
                 });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 

@@ -138,9 +138,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -197,7 +198,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(SchoolProfile));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(schoolProfileData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -211,9 +212,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
         //Teacher Profile
@@ -259,7 +261,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(TeacherProfileList));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(teacherProfileData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -273,9 +275,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -322,7 +325,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StProfile));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(stProfileData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -336,9 +339,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
 
         }
@@ -351,7 +355,7 @@ namespace Teacher_Module.StudentModule
             //pass intent
             Intent intent = new Intent(this, typeof(StChangePass));
             intent.PutExtra("loggedUserDetails", loggedUserdetails);
-            intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+            intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
             StartActivity(intent);
         }
         void StGatePass_Click(object sender, EventArgs e)
@@ -397,7 +401,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StGatePass));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(gatepassData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -411,9 +415,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -462,7 +467,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StVehicleList));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(vehicleListData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -476,9 +481,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -542,7 +548,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StExamList));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(examListData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -556,9 +562,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -604,7 +611,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(TeacherChat));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(teacherProfileData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -617,9 +624,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -666,7 +674,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StFeeDetails));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(feeListData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -679,9 +687,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -729,7 +738,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StLeaveRequest));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(leaveReqData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -738,7 +747,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StLeaveRequest));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(leaveReqData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                 });
@@ -748,9 +757,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -797,7 +807,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StGetNews));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(getNewsData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -810,9 +820,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -858,7 +869,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StHomeWork));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(homeworkData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -871,9 +882,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -920,7 +932,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StClassWork));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(classworkData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -934,9 +946,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -984,7 +997,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StAttendance));
                         intent.PutExtra("loggedUserDetails",loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(attendanceData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else {
@@ -1002,9 +1015,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
@@ -1055,7 +1069,7 @@ namespace Teacher_Module.StudentModule
                         Intent intent = new Intent(this, typeof(StViewProfile));
                         intent.PutExtra("loggedUserDetails", loggedUserdetails);
                         intent.PutExtra("profileData", Newtonsoft.Json.JsonConvert.SerializeObject(stProfileData));
-                        intent.PutExtra("schoolProfilePic", profilePicData.schoolProfile.ToString());
+                        intent.PutExtra("schoolProfilePic", profilePicData?.schoolProfile);
                         StartActivity(intent);
                     }
                     else
@@ -1069,9 +1083,10 @@ namespace Teacher_Module.StudentModule
                 });
 
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 

@@ -122,9 +122,10 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() => { pd.Hide(); });
             }
-            catch (WebException we)
+            catch (Exception we)
             {
                 Toast.MakeText(this, we.ToString(), ToastLength.Short).Show();
+                pd.Hide();
             }
         }
 
