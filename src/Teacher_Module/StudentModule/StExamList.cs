@@ -56,8 +56,8 @@ namespace Teacher_Module.StudentModule
             parameters["role"] = loggedUser.info[0].role;
             parameters["examid"] = serverResponse.info[e.Position].exam_id.ToString();
 
-            var url = new Constants();
-            string myServiceUri = url.url + url.stReportCard;
+            var constants = new Constants();
+            string myServiceUri = constants.url + constants.stReportCard;
 
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");

@@ -80,8 +80,8 @@ namespace Teacher_Module.StudentModule
                 stNewReq.Text = "";
                 
 
-                var url = new Constants();
-                string myServiceUri = url.url + url.stLeaveSubmit;
+                var constants = new Constants();
+                string myServiceUri = constants.url + constants.stLeaveSubmit;
 
                 pd = new ProgressDialog(this);
                 pd.SetTitle("Requesting");

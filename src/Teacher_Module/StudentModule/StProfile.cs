@@ -112,8 +112,8 @@ namespace Teacher_Module.StudentModule
             parameters["mother_name"] = stMother.Text;
             parameters["adhar_no"] = stAdhar.Text;
 
-            var url = new Constants();
-            string myServiceUri = url.url + url.stEditProfile;
+            var constants = new Constants();
+            string myServiceUri = constants.url + constants.stEditProfile;
 
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");

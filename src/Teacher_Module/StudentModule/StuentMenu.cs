@@ -165,7 +165,7 @@ namespace Teacher_Module.StudentModule
             postvalues["email"] = loggedUser.info[0].email;
             postvalues["role"] = loggedUser.info[0].role;
             Constants cons = new Constants();
-            string postProfilehUrl = cons.url + cons.stSchoolProfile;
+            string postSchoolProfileUrl = cons.url + cons.stSchoolProfile;
 
             //progress dialog
             pd = new ProgressDialog(this);
@@ -178,7 +178,7 @@ namespace Teacher_Module.StudentModule
             //upload
             WebClient SchoolProfileClient = new WebClient();
             SchoolProfileClient.UploadValuesCompleted += SchoolProfileClient_UploadValuesCompleted;
-            SchoolProfileClient.UploadValuesAsync(new System.Uri(postProfilehUrl), "POST", postvalues);
+            SchoolProfileClient.UploadValuesAsync(new System.Uri(postSchoolProfileUrl), "POST", postvalues);
         }
 
         void SchoolProfileClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
@@ -228,7 +228,7 @@ namespace Teacher_Module.StudentModule
             postvalues["email"] = loggedUser.info[0].email;
             postvalues["role"] = loggedUser.info[0].role;
             Constants cons = new Constants();
-            string postProfilehUrl = cons.url + cons.stteaherProfileList;
+            string postTeacherListUrl = cons.url + cons.stteaherProfileList;
 
             //progress dialog
             pd = new ProgressDialog(this);
@@ -241,7 +241,7 @@ namespace Teacher_Module.StudentModule
             //upload
             WebClient TeacherListClient = new WebClient();
             TeacherListClient.UploadValuesCompleted += TeacherListClient_UploadValuesCompleted;
-            TeacherListClient.UploadValuesAsync(new System.Uri(postProfilehUrl), "POST", postvalues);
+            TeacherListClient.UploadValuesAsync(new System.Uri(postTeacherListUrl), "POST", postvalues);
         }
 
         void TeacherListClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
@@ -578,7 +578,7 @@ namespace Teacher_Module.StudentModule
             postvalues["email"] = loggedUser.info[0].email;
             postvalues["role"] = loggedUser.info[0].role;
             Constants cons = new Constants();
-            string postProfilehUrl = cons.url + cons.stteaherProfileList;
+            string postTeacherListUrl = cons.url + cons.stteaherProfileList;
 
             //progress dialog
             pd = new ProgressDialog(this);
@@ -591,7 +591,7 @@ namespace Teacher_Module.StudentModule
             //upload
             WebClient chatClient = new WebClient();
             chatClient.UploadValuesCompleted += ChatClient_UploadValuesCompleted;
-            chatClient.UploadValuesAsync(new System.Uri(postProfilehUrl), "POST", postvalues);
+            chatClient.UploadValuesAsync(new System.Uri(postTeacherListUrl), "POST", postvalues);
         }
 
         void ChatClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
@@ -963,7 +963,7 @@ namespace Teacher_Module.StudentModule
             postvalues["email"] = loggedUser.info[0].email;
             postvalues["role"] = loggedUser.info[0].role;
             Constants cons = new Constants();
-            string postClassListUrl = cons.url + cons.stAttendance;
+            string postAttendanceUrl = cons.url + cons.stAttendance;
 
             //progress dialog
             pd = new ProgressDialog(this);
@@ -976,7 +976,7 @@ namespace Teacher_Module.StudentModule
             //upload
             WebClient AttendanceClient = new WebClient();
             AttendanceClient.UploadValuesCompleted += AttendanceClient_UploadValuesCompleted;
-            AttendanceClient.UploadValuesAsync(new System.Uri(postClassListUrl), "POST", postvalues);
+            AttendanceClient.UploadValuesAsync(new System.Uri(postAttendanceUrl), "POST", postvalues);
         }
 
         void AttendanceClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)

@@ -50,7 +50,7 @@ namespace Teacher_Module.TeacherModule
             parameters["classId"] = Intent.GetStringExtra("classId");
             parameters["title"] = Intent.GetStringExtra("title");
             Constants constants = new Constants();
-            string urlClassList = constants.url + constants.teacherSubHomework;
+            string urlHomework = constants.url + constants.teacherSubHomework;
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");
             pd.SetMessage("Please wait....");
@@ -59,7 +59,7 @@ namespace Teacher_Module.TeacherModule
             pd.Show();
             WebClient wcc = new WebClient();
             wcc.UploadValuesCompleted += new UploadValuesCompletedEventHandler(ConnectClient_UploadValuesCompleted);
-            wcc.UploadValuesAsync(new Uri(urlClassList), "POST", parameters);
+            wcc.UploadValuesAsync(new Uri(urlHomework), "POST", parameters);
         }
 
 

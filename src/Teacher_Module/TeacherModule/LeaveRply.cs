@@ -54,7 +54,7 @@ namespace Teacher_Module.TeacherModule
             parameters["comment"] = leaveComment.Text;
             parameters["studentid"] = currLeaveData.info[index].studentid;
             Constants constants = new Constants();
-            string urlClassList = constants.url + constants.teacherRejectLeave;
+            string urlRejectLeave = constants.url + constants.teacherRejectLeave;
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");
             pd.SetMessage("Please wait....");
@@ -63,7 +63,7 @@ namespace Teacher_Module.TeacherModule
             pd.Show();
             WebClient wcc = new WebClient();
             wcc.UploadValuesCompleted += new UploadValuesCompletedEventHandler(LeaveRejectClient_UploadValuesCompleted);
-            wcc.UploadValuesAsync(new Uri(urlClassList), "POST", parameters);
+            wcc.UploadValuesAsync(new Uri(urlRejectLeave), "POST", parameters);
         }
 
         void LeaveRejectClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
@@ -110,7 +110,7 @@ namespace Teacher_Module.TeacherModule
             parameters["leaveid"] = currLeaveData.info[index].leaveid;
             parameters["studentid"] = currLeaveData.info[index].studentid;
             Constants constants = new Constants();
-            string urlClassList = constants.url + constants.teacherAcceptLeave;
+            string urlAcceptLeave = constants.url + constants.teacherAcceptLeave;
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");
             pd.SetMessage("Please wait....");
@@ -119,7 +119,7 @@ namespace Teacher_Module.TeacherModule
             pd.Show();
             WebClient wcc = new WebClient();
             wcc.UploadValuesCompleted += new UploadValuesCompletedEventHandler(LeaveAcctClient_UploadValuesCompleted);
-            wcc.UploadValuesAsync(new Uri(urlClassList), "POST", parameters);
+            wcc.UploadValuesAsync(new Uri(urlAcceptLeave), "POST", parameters);
         }
 
         void LeaveAcctClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)

@@ -30,9 +30,9 @@ namespace Teacher_Module.TeacherModule
             int id = attendList.FindIndex(c => c.studentId == absent);
             attendList[id].attendance = "false";
         }
-        public void listpresent(string absent)
+        public void listpresent(string present)
         {   
-           int id = attendList.FindIndex(c => c.studentId == absent);
+           int id = attendList.FindIndex(c => c.studentId == present);
            attendList[id].attendance = "true";
         }
 
@@ -62,7 +62,7 @@ namespace Teacher_Module.TeacherModule
             parameters["email"] = loginresponse.info[0].email;
             parameters["attendanceList"] = JsonConvert.SerializeObject(attendList);
             Constants constants = new Constants();
-            string urlClassList = constants.url + constants.teacherSubAttend;
+            string urlAttendance = constants.url + constants.teacherSubAttend;
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");
             pd.SetMessage("Please wait....");
@@ -71,7 +71,7 @@ namespace Teacher_Module.TeacherModule
             pd.Show();
             WebClient wcc = new WebClient();
             wcc.UploadValuesCompleted += ConnectClient_UploadValuesCompleted;
-            wcc.UploadValuesAsync(new Uri(urlClassList), "POST", parameters);
+            wcc.UploadValuesAsync(new Uri(urlAttendance), "POST", parameters);
         }
 
         void ConnectClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)

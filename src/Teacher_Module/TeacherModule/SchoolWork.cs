@@ -26,7 +26,7 @@ namespace Teacher_Module.TeacherModule
         List<string> stringClassList;
         private JsonServ.teacher.ClassList classList;
         ListView classListView;
-        static string classIdHomework,subjectTitle;
+        static string classIdSchoolwork,subjectTitle;
         #endregion
 
         #region event
@@ -67,11 +67,11 @@ namespace Teacher_Module.TeacherModule
 
         private void ClassListView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            classIdHomework = classList.info[e.Position].classId;
+            classIdSchoolwork = classList.info[e.Position].classId;
             subjectTitle = classList.info[e.Position].subject;
 
             Intent SchoolWorkSubIntent = new Intent(this, typeof(TeacherModule.SchoolWorkSub));
-            SchoolWorkSubIntent.PutExtra("classId", classIdHomework.ToString());
+            SchoolWorkSubIntent.PutExtra("classId", classIdSchoolwork.ToString());
             SchoolWorkSubIntent.PutExtra("title", subjectTitle);
             SchoolWorkSubIntent.PutExtra("loggedUserDetails", JsonConvert.SerializeObject(loginresponse));
             this.StartActivity(SchoolWorkSubIntent);

@@ -56,16 +56,16 @@ namespace Teacher_Module.TeacherModule
 
             loginresponse = JsonConvert.DeserializeObject<JsonServ.UserLogin>(this.Intent.GetStringExtra("loggedUserDetails"));
 
-            NameValueCollection teacherLoginParameter = new NameValueCollection();
-            teacherLoginParameter["userid"] = loginresponse.info[0].userid.ToString();
-            teacherLoginParameter["email"] = loginresponse.info[0].email;
+            NameValueCollection schoolworkParameter = new NameValueCollection();
+            schoolworkParameter["userid"] = loginresponse.info[0].userid.ToString();
+            schoolworkParameter["email"] = loginresponse.info[0].email;
 
-            teacherLoginParameter["homework"] = schoolwork.Text.ToString();
-            teacherLoginParameter["classId"] = this.Intent.GetStringExtra("classId");
-            teacherLoginParameter["title"] = this.Intent.GetStringExtra("title");
+            schoolworkParameter["homework"] = schoolwork.Text.ToString();
+            schoolworkParameter["classId"] = this.Intent.GetStringExtra("classId");
+            schoolworkParameter["title"] = this.Intent.GetStringExtra("title");
 
             Constants constant = new Constants();
-            string changePasswordUrl = constant.url + constant.teacherSubSchoolwork;
+            string schoolworkUrl = constant.url + constant.teacherSubSchoolwork;
 
             pd = new ProgressDialog(this);
             pd.SetTitle("Requesting");
@@ -74,9 +74,9 @@ namespace Teacher_Module.TeacherModule
             pd.Indeterminate = true;
             pd.Show();
 
-            WebClient changePasswordClient = new WebClient();
-            changePasswordClient.UploadValuesCompleted += new UploadValuesCompletedEventHandler(this.ConnectClient_UploadValuesCompleted);
-            changePasswordClient.UploadValuesAsync(new Uri(changePasswordUrl), "POST", teacherLoginParameter);
+            WebClient schoolworkClient = new WebClient();
+            schoolworkClient.UploadValuesCompleted += new UploadValuesCompletedEventHandler(this.ConnectClient_UploadValuesCompleted);
+            schoolworkClient.UploadValuesAsync(new Uri(schoolworkUrl), "POST", schoolworkParameter);
         }
 
         private void ConnectClient_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e)
@@ -91,17 +91,17 @@ namespace Teacher_Module.TeacherModule
                         return;
                     }
 
-                    JsonServ.teacher.ChangePassword teacherChangePasswordResult = JsonConvert.DeserializeObject<JsonServ.teacher.ChangePassword>(Encoding.UTF8.GetString(e.Result));
+                    JsonServ.teacher.ChangePassword schoolworkResult = JsonConvert.DeserializeObject<JsonServ.teacher.ChangePassword>(Encoding.UTF8.GetString(e.Result));
 
-                    if (teacherChangePasswordResult.success=="true")
+                    if (schoolworkResult.success=="true")
                     {
-                        Toast.MakeText(this, teacherChangePasswordResult.msg, ToastLength.Short).Show();
+                        Toast.MakeText(this, schoolworkResult.msg, ToastLength.Short).Show();
 
                         this.OnBackPressed();
                     }
                     else
                     {
-                        Toast.MakeText(this, teacherChangePasswordResult.msg, ToastLength.Short).Show();                        
+                        Toast.MakeText(this, schoolworkResult.msg, ToastLength.Short).Show();                        
                     }
 
                 });
