@@ -93,13 +93,13 @@ namespace Teacher_Module
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

@@ -70,7 +70,13 @@ namespace Android.App
 
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
-        public void Show() => Host.Dialog = this;
+        internal Activity Owner;
+
+        public void Show()
+        {
+            Host.Dialog = this;
+            Host.Windows.Add(this);
+        }
 
         public void Hide()
         {
@@ -78,6 +84,12 @@ namespace Android.App
             {
                 Host.Dialog = null;
             }
+        }
+
+        public void Dismiss()
+        {
+            Hide();
+            Host.Windows.Remove(this);
         }
     }
 
@@ -87,6 +99,7 @@ namespace Android.App
 
         public ProgressDialog(Context context)
         {
+            Owner = context as Activity;
         }
 
         public bool Indeterminate { get; set; }
@@ -130,7 +143,7 @@ namespace Android.App
         // The user's tap on a button of the dialog.
         public void OnClick(IDialogInterface dialog, int which)
         {
-            Hide();
+            Dismiss();
             if (which == (int)DialogButtonType.Positive)
             {
                 listener.OnDateSet(new DatePicker(), year, month, day);

@@ -1,5 +1,6 @@
 // Stand-in for the Android host (not an Android API): starts the app's MainLauncher activity, keeps the
-// activity stack, runs the main thread's looper, and records the toasts and the open dialog.
+// activity stack, runs the main thread's looper, and records the toasts, the open dialog and the windows that
+// dialogs left behind when their activity was destroyed.
 // The console device and the tests drive the app through it.
 using System;
 using System.Collections.Concurrent;
@@ -22,6 +23,8 @@ namespace Android
         public static string DataDir = Path.Combine(AppContext.BaseDirectory, "data");
         public static readonly List<string> Toasts = new List<string>();
         public static Dialog Dialog { get; internal set; }
+        internal static readonly HashSet<Dialog> Windows = new HashSet<Dialog>();
+        public static readonly List<string> LeakedWindows = new List<string>();
         public static Activity Top => stack.LastOrDefault();
 
         // A cold start of the app on the calling thread, which becomes its main thread.
@@ -30,6 +33,7 @@ namespace Android
             app = application;
             stack.Clear();
             Dialog = null;
+            Windows.Clear();
             Looper = new MainLooper();
             SynchronizationContext.SetSynchronizationContext(Looper);
             var launcher = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
@@ -72,6 +76,9 @@ namespace Android
             if (stack.Remove(activity))
             {
                 activity.OnDestroy();
+                // The activity is destroyed after the work already queued on the main thread, and a dialog
+                // that it shows then and has not dismissed, even if hidden, leaks its window.
+                Looper.Post(_ => LeakedWindows.AddRange(Windows.Where(w => w.Owner == activity).Select(w => w.ToString())), null);
             }
         }
 

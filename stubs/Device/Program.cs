@@ -112,6 +112,8 @@ namespace Device
                 Host.Toasts.ForEach(t => Console.WriteLine("[toast] " + t));
                 Host.Toasts.Clear();
             }
+            Host.LeakedWindows.ForEach(w => Console.WriteLine("[leaked window] " + w));
+            Host.LeakedWindows.Clear();
         }
 
         static string Describe(Activity top, View view)

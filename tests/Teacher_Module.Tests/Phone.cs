@@ -35,6 +35,7 @@ namespace Teacher_Module.Tests
             Environment.SetEnvironmentVariable("SCHOOL_SERVER_URL", server.Urls.First() + "/");
             Host.DataDir = dataDir;
             Host.Toasts.Clear();
+            Host.LeakedWindows.Clear();
             Restart();
         }
 
@@ -122,6 +123,8 @@ namespace Teacher_Module.Tests
             {
                 Directory.Delete(dataDir, true);
             }
+            // Each screen that was closed dismissed its dialogs.
+            Assert.Empty(Host.LeakedWindows);
         }
     }
 }

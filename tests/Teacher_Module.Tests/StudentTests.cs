@@ -140,6 +140,10 @@ namespace Teacher_Module.Tests
             phone.Back();
             phone.Tap(Resource.Id.StLeaveRequest);
             Assert.Contains(phone.Rows(Resource.Id.StLeaveRequest), row => row.Contains("Going to the eye doctor.\nStatus : Pending"));
+            phone.AnswerEveryRequestWith("{\"success\":0,\"msg\":\"Leave requests are closed.\"}");
+            phone.Type(Resource.Id.stNewReq, "Going to the dentist.");
+            AskForLeave(phone);
+            Assert.Equal("Going to the dentist.", phone.Text(Resource.Id.stNewReq));
         }
 
         [Fact]
@@ -157,6 +161,7 @@ namespace Teacher_Module.Tests
         {
             using var phone = new Phone().Login(Phone.Riya);
             phone.Tap(Resource.Id.StLibrary);
+            phone.Item(Resource.Id.stTeacherChat, 1);
             Assert.Equal(new[] { "Name : Anita Rao\nSubject : Mathematics", "Name : Vikram Sen\nSubject : Science" }, phone.Rows(Resource.Id.stTeacherChat));
             Assert.Equal("Query :Is chapter 4 in the unit test?\nMsg Date :2026-11-28\nReplied by : Anita Rao\nReply : Yes, chapters 3 and 4.", phone.Rows(Resource.Id.stChatReply)[0]);
             SendMessage(phone, 0, "Which pages should we read?");
@@ -202,6 +207,7 @@ namespace Teacher_Module.Tests
             Assert.Equal(report, phone.Rows(Resource.Id.StExamList));
             TapRow(phone, Resource.Id.StExamList, 0);
             Assert.Equal(report, phone.Rows(Resource.Id.StExamList));
+            phone.Back();
         }
 
         [Fact]
@@ -214,6 +220,7 @@ namespace Teacher_Module.Tests
             Assert.Equal(profile, phone.Rows(Resource.Id.stTeacherProfile));
             TapRow(phone, Resource.Id.stTeacherProfile, 0);
             Assert.Equal(profile, phone.Rows(Resource.Id.stTeacherProfile));
+            phone.Back();
         }
 
         [Fact]
@@ -257,6 +264,7 @@ namespace Teacher_Module.Tests
             Host.Pump(45);
             Assert.NotEqual(first, Bus(map));
             Assert.Equal(where, Bus(closed));
+            phone.Back();
             phone.Back();
         }
 

@@ -52,7 +52,7 @@ namespace Teacher_Module.Tests
         public void ChangePasswordMakesTheNewPasswordTheOneThatLogsIn()
         {
             using var phone = new Phone().Login(Phone.Anita);
-            ChangePassword(phone, "anita123", "chalk456", "chalk456");
+            ChangePassword(phone, "anita123", "chalk456 ", "chalk456");
             phone.Screen<Menu>();
             Assert.Equal(new[] { "Password changed." }, phone.Toasts());
             phone.Tap(Resource.Id.logout);

@@ -120,12 +120,12 @@ namespace Teacher_Module.StudentModule
                     }
 
                 });
-                RunOnUiThread(() => { pd.Hide(); });
+                RunOnUiThread(() => { pd.Dismiss(); });
             }
             catch (Exception we)
             {
                 Toast.MakeText(this, we.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 

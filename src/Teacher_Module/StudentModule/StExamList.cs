@@ -101,13 +101,13 @@ namespace Teacher_Module.StudentModule
                         Toast.MakeText(this, serverResponse.msg, ToastLength.Short).Show();
                 });
                 RunOnUiThread(() => {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

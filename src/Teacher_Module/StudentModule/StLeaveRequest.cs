@@ -77,7 +77,6 @@ namespace Teacher_Module.StudentModule
                 parameters["req"] = stNewReq.Text.Trim();
                 parameters["leaveDate"] = dateLeaveApplied;
 
-                stNewReq.Text = "";
                 
 
                 var constants = new Constants();
@@ -114,19 +113,19 @@ namespace Teacher_Module.StudentModule
                     if (serverResponse.success == 1)
                     {
                         Toast.MakeText(this, serverResponse.msg, ToastLength.Short).Show();
-
+                        stNewReq.Text = "";
                     }
                     else
                         Toast.MakeText(this, serverResponse.msg, ToastLength.Short).Show();
                     });
                 RunOnUiThread(() => {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

@@ -149,13 +149,13 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception error)
             {
                 Toast.MakeText(this, error.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

@@ -108,13 +108,13 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

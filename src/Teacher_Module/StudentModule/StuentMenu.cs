@@ -134,14 +134,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -208,14 +208,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
         //Teacher Profile
@@ -271,14 +271,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -335,14 +335,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
 
         }
@@ -411,14 +411,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -477,14 +477,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -558,14 +558,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -620,14 +620,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -683,14 +683,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -753,14 +753,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -816,14 +816,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -878,14 +878,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -942,14 +942,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -1011,14 +1011,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -1079,14 +1079,14 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
 
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 

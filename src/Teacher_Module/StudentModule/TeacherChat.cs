@@ -132,13 +132,13 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -176,19 +176,18 @@ namespace Teacher_Module.StudentModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception ex)
             {
                 Toast.MakeText(this, ex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
         private void StTeacherChat_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            teacherDetails.Clear();
             using (var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, teacherDetails))
             {
                 stTeacherChat.Adapter = adapter;

@@ -131,13 +131,13 @@ namespace Teacher_Module.TeacherModule
 
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -171,13 +171,13 @@ namespace Teacher_Module.TeacherModule
 
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }

@@ -87,7 +87,7 @@ namespace Teacher_Module.TeacherModule
             nvc["userid"] = loginDetails.info[0].userid.ToString();
             nvc["email"] = loginDetails.info[0].email;
             nvc["oldpassword"] = txtOldPassword.Text;
-            nvc["newpassword"] = txtNewPassword.Text;
+            nvc["newpassword"] = txtNewPassword.Text.Trim();
 
             Constants constants = new Constants();
 
@@ -133,13 +133,13 @@ namespace Teacher_Module.TeacherModule
 
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 

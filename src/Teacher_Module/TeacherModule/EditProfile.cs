@@ -165,13 +165,13 @@ namespace Teacher_Module.TeacherModule
 
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception webex)
             {
                 Toast.MakeText(this, webex.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 

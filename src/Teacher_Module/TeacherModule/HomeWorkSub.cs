@@ -87,12 +87,12 @@ namespace Teacher_Module.TeacherModule
                     return;
                 }
             });
-            RunOnUiThread(() => { pd.Hide(); });
+            RunOnUiThread(() => { pd.Dismiss(); });
              }
                 catch (Exception we)
                 {
                     Toast.MakeText(this, we.ToString(), ToastLength.Short).Show();
-                    pd.Hide();
+                    pd.Dismiss();
                 }
         }
     }

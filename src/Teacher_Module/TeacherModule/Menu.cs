@@ -128,13 +128,13 @@ namespace Teacher_Module.TeacherModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -208,13 +208,13 @@ namespace Teacher_Module.TeacherModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -267,13 +267,13 @@ namespace Teacher_Module.TeacherModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -324,13 +324,13 @@ namespace Teacher_Module.TeacherModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
 
@@ -401,13 +401,13 @@ namespace Teacher_Module.TeacherModule
                 });
                 RunOnUiThread(() =>
                 {
-                    pd.Hide();
+                    pd.Dismiss();
                 });
             }
             catch (Exception f)
             {
                 Toast.MakeText(this, f.ToString(), ToastLength.Short).Show();
-                pd.Hide();
+                pd.Dismiss();
             }
         }
     }
